@@ -77,9 +77,11 @@ namespace Welririx.Resources
             // The loop ends when a step fails, or when a step does not move the date past the date
             // it started from, because a step that returns the starting date would otherwise
             // repeat forever.
-            while ((this.NextScheduleDate > startingDate) && (this.NextScheduleDate <= DateTime.Now) && (result.IsSuccess))
+            DateTime dtStepStart = startingDate;
+            while ((this.NextScheduleDate > dtStepStart) && (this.NextScheduleDate <= DateTime.Now) && (result.IsSuccess))
             {
-                result = this.SetScheduleDate(this.NextScheduleDate);
+                dtStepStart = this.NextScheduleDate;
+                result = this.SetScheduleDate(dtStepStart);
             }
 
             return result;
@@ -568,9 +570,8 @@ namespace Welririx.Resources
 
                         if (this.IsDateWithinRange(dtOutputDateTime, dtMinDateTime, dtMaxDateTime, out bStopProcess))
                         {
-                            // Only Saturdays and Sundays are skipped here; holidays are not
-                            // checked.
-                            if (!this.IsWeekend(dtOutputDateTime))
+                            // Weekends and stored holidays are skipped, as in IsFollowByBusinessDay.
+                            if (!this.IsWeekend(dtOutputDateTime) && !this.IsHoliday(dtOutputDateTime))
                             {
                                 bSetDateValid = true;
                             }
@@ -1693,16 +1694,15 @@ namespace Welririx.Resources
             }
 
             // If one more repeat still fits before the until limit the current NextScheduleDate is
-            // kept, otherwise the date moved by one repeat interval is returned. Both cases come
-            // from NextScheduleDate, not from the date the calling helper just computed, and the
-            // result never equals noDate unless NextScheduleDate does.
+            // kept, otherwise no date is returned, so that the calling helper goes on to its next
+            // day.
             if (dtResultDate <= dtUntilDate)
             {
                 tempOutputDate = NextScheduleDate;
             }
             else
             {
-                tempOutputDate = dtResultDate;
+                tempOutputDate = new DateTime(1, 1, 1);
             }
 
             return result;
