@@ -17,14 +17,6 @@ namespace Welririx.Resources.Tests
             m_Db.Dispose();
         }
 
-        private ITimeSchedule Schedule(TimeScheduleType type, DateTime start)
-        {
-            ITimeSchedule schedule = m_Db.NewSchedule();
-            schedule.ScheduleType = type;
-            schedule.StartingDate = start;
-            return schedule;
-        }
-
         private static DateTime Next(ITimeSchedule schedule)
         {
             Assert.True(schedule.SetNextScheduleDate(schedule.StartingDate).IsSuccess);
@@ -34,7 +26,7 @@ namespace Welririx.Resources.Tests
         [Fact]
         public void DailyStepsSkipDays()
         {
-            ITimeSchedule schedule = Schedule(TimeScheduleType.DAILY_1_DAY, Wednesday);
+            ITimeSchedule schedule = m_Db.NewSchedule(TimeScheduleType.DAILY_1_DAY, Wednesday);
             schedule.SkipDays = 3;
             Assert.Equal(new DateTime(2031, 3, 8, 9, 0, 0), Next(schedule));
         }
@@ -42,14 +34,14 @@ namespace Welririx.Resources.Tests
         [Fact]
         public void BusinessDaysSkipTheWeekend()
         {
-            ITimeSchedule schedule = Schedule(TimeScheduleType.DAILY_BUSINESS_DAYS, new DateTime(2031, 3, 7, 9, 0, 0));
+            ITimeSchedule schedule = m_Db.NewSchedule(TimeScheduleType.DAILY_BUSINESS_DAYS, new DateTime(2031, 3, 7, 9, 0, 0));
             Assert.Equal(new DateTime(2031, 3, 10, 9, 0, 0), Next(schedule));
         }
 
         [Fact]
         public void WeeklyTakesTheChosenWeekdayOfTheNextWeekAndSkipsExcludedWeeks()
         {
-            ITimeSchedule schedule = Schedule(TimeScheduleType.WEEKLY, Wednesday);
+            ITimeSchedule schedule = m_Db.NewSchedule(TimeScheduleType.WEEKLY, Wednesday);
             schedule.SkipWeeks = 1;
             schedule.DaysOftheWeekFlags = 2 | 16; // Monday and Thursday
             Assert.Equal(new DateTime(2031, 3, 10, 9, 0, 0), Next(schedule));
@@ -66,7 +58,7 @@ namespace Welririx.Resources.Tests
         [Fact]
         public void MonthlyDayOfMonthClampsTheLastDay()
         {
-            ITimeSchedule schedule = Schedule(TimeScheduleType.MONTHLY_FIRST_WEEK, new DateTime(2031, 3, 31, 9, 0, 0));
+            ITimeSchedule schedule = m_Db.NewSchedule(TimeScheduleType.MONTHLY_FIRST_WEEK, new DateTime(2031, 3, 31, 9, 0, 0));
             schedule.DayOfMonth = 31;
             schedule.SkipMonths = 1;
             Assert.Equal(new DateTime(2031, 4, 30), Next(schedule));
@@ -84,7 +76,7 @@ namespace Welririx.Resources.Tests
         [Fact]
         public void MonthlyNthWeekdayIncludesTheLastWeek()
         {
-            ITimeSchedule schedule = Schedule(TimeScheduleType.MONTHLY_LAST_WEEK, Wednesday);
+            ITimeSchedule schedule = m_Db.NewSchedule(TimeScheduleType.MONTHLY_LAST_WEEK, Wednesday);
             schedule.SkipMonths = 1;
             schedule.WeekOfMonth = WeekOfMonth.SECOND_WEEK;
             schedule.DayofWeek = 3; // Tuesday
@@ -101,7 +93,7 @@ namespace Welririx.Resources.Tests
         [Fact]
         public void YearlyOnMonthAndDay()
         {
-            ITimeSchedule schedule = Schedule(TimeScheduleType.YEARLY_SPEC_WEEK, Wednesday);
+            ITimeSchedule schedule = m_Db.NewSchedule(TimeScheduleType.YEARLY_SPEC_WEEK, Wednesday);
             schedule.MonthOfYear = 2;
             schedule.DayOfMonth = 31;
             Assert.Equal(new DateTime(2032, 2, 29), Next(schedule));
@@ -110,7 +102,7 @@ namespace Welririx.Resources.Tests
         [Fact]
         public void YearlyOnNthWeekdayOfAMonth()
         {
-            ITimeSchedule schedule = Schedule(TimeScheduleType.YEARLY_LAST_WEEK, Wednesday);
+            ITimeSchedule schedule = m_Db.NewSchedule(TimeScheduleType.YEARLY_LAST_WEEK, Wednesday);
             schedule.MonthOfYear = 11;
             schedule.WeekOfMonth = WeekOfMonth.FOURTH_WEEK;
             schedule.DayofWeek = 5; // Thursday
@@ -120,13 +112,13 @@ namespace Welririx.Resources.Tests
         [Fact]
         public void ManualKeepsTheStartingDate()
         {
-            Assert.Equal(Wednesday, Next(Schedule(TimeScheduleType.MANUAL, Wednesday)));
+            Assert.Equal(Wednesday, Next(m_Db.NewSchedule(TimeScheduleType.MANUAL, Wednesday)));
         }
 
         [Fact]
         public void LeadTimeWindow()
         {
-            ITimeSchedule schedule = Schedule(TimeScheduleType.DAILY_1_DAY, Wednesday);
+            ITimeSchedule schedule = m_Db.NewSchedule(TimeScheduleType.DAILY_1_DAY, Wednesday);
             schedule.SkipDays = 1;
             schedule.MinDaysInAdvance = 3;
             Assert.Equal(Wednesday.AddDays(3), Next(schedule));

@@ -16,14 +16,6 @@ namespace Welririx.Resources.Tests
             m_Db.Dispose();
         }
 
-        private ITimeSchedule Schedule(TimeScheduleType type, DateTime start)
-        {
-            ITimeSchedule schedule = m_Db.NewSchedule();
-            schedule.ScheduleType = type;
-            schedule.StartingDate = start;
-            return schedule;
-        }
-
         private static void AssertReturns(ITimeSchedule schedule)
         {
             Assert.True(Task.Run(() => schedule.SetNextScheduleDate(schedule.StartingDate)).Wait(TimeSpan.FromSeconds(20)), "SetNextScheduleDate did not return");
@@ -32,14 +24,14 @@ namespace Welririx.Resources.Tests
         [Fact]
         public void CatchUpEndsWhenAStepDoesNotMoveTheDate()
         {
-            ITimeSchedule repeats = Schedule(TimeScheduleType.MANUAL, new DateTime(2026, 12, 1, 9, 0, 0));
+            ITimeSchedule repeats = m_Db.NewSchedule(TimeScheduleType.MANUAL, new DateTime(2026, 12, 1, 9, 0, 0));
             repeats.TaskRepeat = "Y";
             repeats.RepeatMinutes = 30;
             repeats.RepeatUntilTime = new DateTime(2026, 12, 1, 17, 0, 0);
             AssertReturns(repeats);
             Assert.Equal(new DateTime(2026, 12, 1, 17, 30, 0), repeats.NextScheduleDate);
 
-            ITimeSchedule monthly = Schedule(TimeScheduleType.MONTHLY_FIRST_WEEK, new DateTime(2025, 1, 5));
+            ITimeSchedule monthly = m_Db.NewSchedule(TimeScheduleType.MONTHLY_FIRST_WEEK, new DateTime(2025, 1, 5));
             monthly.DayOfMonth = 31;
             monthly.SkipMonths = 1;
             monthly.MaxDaysInAdvance = 30;
@@ -51,7 +43,7 @@ namespace Welririx.Resources.Tests
         [Fact]
         public void RepeatsStopAtTheUntilTimeAndGoOnToTheNextDay()
         {
-            ITimeSchedule schedule = Schedule(TimeScheduleType.DAILY_1_DAY, new DateTime(2031, 3, 5, 9, 0, 0));
+            ITimeSchedule schedule = m_Db.NewSchedule(TimeScheduleType.DAILY_1_DAY, new DateTime(2031, 3, 5, 9, 0, 0));
             schedule.SkipDays = 1;
             schedule.TaskRepeat = "Y";
             schedule.RepeatMinutes = 60;
@@ -72,7 +64,7 @@ namespace Welririx.Resources.Tests
             holiday.HolidayDate = new DateTime(2031, 3, 6);
             Assert.True(holiday.Add().IsSuccess);
 
-            ITimeSchedule schedule = Schedule(TimeScheduleType.DAILY_BUSINESS_DAYS, new DateTime(2031, 3, 5, 9, 0, 0));
+            ITimeSchedule schedule = m_Db.NewSchedule(TimeScheduleType.DAILY_BUSINESS_DAYS, new DateTime(2031, 3, 5, 9, 0, 0));
             Assert.True(schedule.SetNextScheduleDate(schedule.StartingDate).IsSuccess);
             Assert.Equal(new DateTime(2031, 3, 7, 9, 0, 0), schedule.NextScheduleDate);
         }

@@ -21,10 +21,8 @@ namespace Welririx.Resources.Tests
 
         private ITimeSchedule SavedSchedule(string comments)
         {
-            ITimeSchedule schedule = m_Db.NewSchedule();
-            schedule.ScheduleType = TimeScheduleType.DAILY_1_DAY;
+            ITimeSchedule schedule = m_Db.NewSchedule(TimeScheduleType.DAILY_1_DAY, Start);
             schedule.SkipDays = 2;
-            schedule.StartingDate = Start;
             schedule.Comments = comments;
             Result result = schedule.SaveTimeSchedule();
             Assert.True(result.IsSuccess, result.ToString());
@@ -87,9 +85,7 @@ namespace Welririx.Resources.Tests
         [Fact]
         public void ScheduleTypeNothingIsRefused()
         {
-            ITimeSchedule schedule = m_Db.NewSchedule();
-            schedule.ScheduleType = TimeScheduleType.Nothing;
-            schedule.StartingDate = Start;
+            ITimeSchedule schedule = m_Db.NewSchedule(TimeScheduleType.Nothing, Start);
             Result result = schedule.SaveTimeSchedule();
             Assert.False(result.IsSuccess);
             Assert.True(result.HasCode(3858000L));

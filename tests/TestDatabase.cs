@@ -30,6 +30,14 @@ namespace Welririx.Resources.Tests
             return New<ITimeSchedule>("Welririx.Resources.TimeSchedule");
         }
 
+        public ITimeSchedule NewSchedule(TimeScheduleType type, DateTime start)
+        {
+            ITimeSchedule schedule = NewSchedule();
+            schedule.ScheduleType = type;
+            schedule.StartingDate = start;
+            return schedule;
+        }
+
         public long Count(string table)
         {
             return (long)Execute("SELECT COUNT(*) FROM " + table);

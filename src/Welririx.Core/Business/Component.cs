@@ -264,16 +264,22 @@ namespace Welririx.Core.Business
             UnderlyingDataStore.ClearDirty();
         }
 
+        /// <summary>CheckAllRequired, then the schema table that a save writes.</summary>
+        private Result CheckForSave(out SchemaTable oTable)
+        {
+            oTable = null;
+            Result oResult = CheckAllRequired();
+            return oResult.IsSuccess ? GetTheSchemaTable(out oTable) : oResult;
+        }
+
         /// <summary>
         /// Inserts the record, NULL where a column is null. A key that is still null first gets
         /// the next number of its RefTable sequence.
         /// </summary>
         protected Result AddInternal()
         {
-            Result oResult = CheckAllRequired();
-            if (!oResult.IsSuccess) return oResult;
             SchemaTable oTable;
-            oResult = GetTheSchemaTable(out oTable);
+            Result oResult = CheckForSave(out oTable);
             if (!oResult.IsSuccess) return oResult;
             return WithConnection(oConnection =>
             {
@@ -307,10 +313,8 @@ namespace Welririx.Core.Business
         /// <summary>Updates the dirty columns of the record by its key.</summary>
         protected Result UpdateInternal()
         {
-            Result oResult = CheckAllRequired();
-            if (!oResult.IsSuccess) return oResult;
             SchemaTable oTable;
-            oResult = GetTheSchemaTable(out oTable);
+            Result oResult = CheckForSave(out oTable);
             if (!oResult.IsSuccess) return oResult;
             return WithConnection(oConnection =>
             {
