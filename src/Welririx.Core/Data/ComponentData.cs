@@ -7,7 +7,6 @@ namespace Welririx.Core.Data
     /// </summary>
     public interface IComponentData
     {
-        int GetColumnIndex(string name);
         void SetDirty(string name);
         void SetNull(string name);
         void SetNotNull(string name);
