@@ -273,7 +273,8 @@ namespace Welririx.Resources
         /// <returns></returns>
         public int CalculateWeekOfMonth(DateTime dtInputDateTime)
         {
-            // Weeks are counted by the Sundays met after the 1st of the month. Example: in a month
+            // Weeks are counted by the Sundays met after the 1st of the month, up to the input's
+            // date; its time of day is not counted. Example: in a month
             // starting on Wednesday, the 1st to 4th are week 1 and Sunday the 5th starts week 2.
             int iWeek = 1;
             int year = dtInputDateTime.Year;
@@ -283,7 +284,7 @@ namespace Welririx.Resources
 
             DateTime dtTemp = new DateTime(year, month, 1);
 
-            while (dtTemp < dtInputDateTime)
+            while (dtTemp < dtInputDateTime.Date)
             {
                 dtTemp = dtTemp.AddDays(1);
                 dateDay = ((Enum)dtTemp.DayOfWeek).ToString();

@@ -50,6 +50,12 @@ namespace Welririx.Resources.Tests
             schedule.ExcludeWeekFlags = 4;
             Assert.Equal(new DateTime(2031, 3, 17, 9, 0, 0), Next(schedule));
 
+            // Saturday 8 March 2031 at 09:00 is in the second week, which is excluded.
+            schedule.StartingDate = new DateTime(2031, 3, 1, 9, 0, 0);
+            schedule.DaysOftheWeekFlags = 64; // Saturday
+            schedule.ExcludeWeekFlags = 2;
+            Assert.Equal(new DateTime(2031, 3, 15, 9, 0, 0), Next(schedule));
+
             schedule.ExcludeWeekFlags = 31;
             schedule.SetNextScheduleDate(Wednesday);
             Assert.Equal(Wednesday, schedule.NextScheduleDate);
