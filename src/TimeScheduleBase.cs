@@ -1774,7 +1774,7 @@ namespace Welririx.Resources
                         {
                             _timeScheduleBaseData.SetDirty("COMMENTS_SEARCH");
                             _timeScheduleBaseData.COMMENTS_SEARCH = (System.String)value;
-							this.InternalOnPropertyChanged("COMMENTS", _timeScheduleBaseData.COMMENTS);
+							this.InternalOnPropertyChanged("COMMENTS_SEARCH", _timeScheduleBaseData.COMMENTS_SEARCH);
 
                         }
                         if (Component.IsEmptyValue(value))
