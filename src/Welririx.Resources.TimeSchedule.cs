@@ -106,30 +106,29 @@ namespace Welririx.Resources
 
             switch (this.ScheduleType)
             {
-                // The helpers compare nFlag against (int)TimeScheduleType values, so each literal
-                // passed below has to equal the matching enum value; a mismatch sends the helper
-                // to its default branch and yields noDate. The helpers' bool result is not read
-                // here; the noDate output is the failure signal.
+                // The helpers compare nFlag against (int)TimeScheduleType values; a flag they do
+                // not handle sends them to their default branch and yields noDate. The helpers'
+                // bool result is not read here; the noDate output is the failure signal.
                 case TimeScheduleType.DAILY_1_DAY:
-                    this.GetDailyScheduleDate(startingDate, 1, true, false, out dtSchedDate);
+                    this.GetDailyScheduleDate(startingDate, (int)TimeScheduleType.DAILY_1_DAY, true, false, out dtSchedDate);
                     break;
                 case TimeScheduleType.DAILY_BUSINESS_DAYS:
-                    this.GetDailyScheduleDate(startingDate, 2, true, false, out dtSchedDate);
+                    this.GetDailyScheduleDate(startingDate, (int)TimeScheduleType.DAILY_BUSINESS_DAYS, true, false, out dtSchedDate);
                     break;
                 case TimeScheduleType.WEEKLY:
-                    this.GetWeeklyScheduleDate(startingDate, 3, true, false, out dtSchedDate);
+                    this.GetWeeklyScheduleDate(startingDate, (int)TimeScheduleType.WEEKLY, true, false, out dtSchedDate);
                     break;
                 case TimeScheduleType.MONTHLY_FIRST_WEEK:
-                    this.GetMonthlyScheduleDate(startingDate, 4, true, false, out dtSchedDate);
+                    this.GetMonthlyScheduleDate(startingDate, (int)TimeScheduleType.MONTHLY_FIRST_WEEK, true, false, out dtSchedDate);
                     break;
                 case TimeScheduleType.MONTHLY_LAST_WEEK:
-                    this.GetMonthlyScheduleDate(startingDate, 5, true, false, out dtSchedDate);
+                    this.GetMonthlyScheduleDate(startingDate, (int)TimeScheduleType.MONTHLY_LAST_WEEK, true, false, out dtSchedDate);
                     break;
                 case TimeScheduleType.YEARLY_SPEC_WEEK:
-                    this.GetYearlyScheduleDate(startingDate, 6, true, false, out dtSchedDate);
+                    this.GetYearlyScheduleDate(startingDate, (int)TimeScheduleType.YEARLY_SPEC_WEEK, true, false, out dtSchedDate);
                     break;
                 case TimeScheduleType.YEARLY_LAST_WEEK:
-                    this.GetYearlyScheduleDate(startingDate, 7, true, false, out dtSchedDate);
+                    this.GetYearlyScheduleDate(startingDate, (int)TimeScheduleType.YEARLY_LAST_WEEK, true, false, out dtSchedDate);
                     break;
                 // A manual schedule keeps the starting date unchanged; it still goes through the
                 // repeat-within-the-day step below.
