@@ -211,7 +211,7 @@ namespace Welririx.Resources
             DateTime dtMaxDateTime = new DateTime(dtInputDateTime.Year, 12, 31);
 
             // A new holiday collection is loaded from storage on every call.
-            IHolidayCollection colHoliday = (IHolidayCollection)ServerApplication.NewComponent("Welririx.Resources.HolidayCollection", (IComponent)null, this.UserInfo);
+            IHolidayCollection colHoliday = (IHolidayCollection)ServerApplication.NewComponent("Welririx.Resources.HolidayCollection", null, this.UserInfo);
 
             result = colHoliday.LoadByDateRange(dtMinDateTime, dtMaxDateTime);
 
@@ -239,9 +239,9 @@ namespace Welririx.Resources
         {
             // The name of the DayOfWeek enum is compared, so this does not depend on the current
             // culture.
-            string iDay = ((Enum)dtInputDateTime.DayOfWeek).ToString();
+            string strDay = dtInputDateTime.DayOfWeek.ToString();
 
-            if ((iDay.CompareTo("Saturday") == 0) || (iDay.CompareTo("Sunday") == 0)) return true;
+            if ((strDay.CompareTo("Saturday") == 0) || (strDay.CompareTo("Sunday") == 0)) return true;
 
             return false;
         }
@@ -278,7 +278,6 @@ namespace Welririx.Resources
             int iWeek = 1;
             int year = dtInputDateTime.Year;
             int month = dtInputDateTime.Month;
-            int day = dtInputDateTime.Day;
             string dateDay;
 
             DateTime dtTemp = new DateTime(year, month, 1);
@@ -286,7 +285,7 @@ namespace Welririx.Resources
             while (dtTemp < dtInputDateTime.Date)
             {
                 dtTemp = dtTemp.AddDays(1);
-                dateDay = ((Enum)dtTemp.DayOfWeek).ToString();
+                dateDay = dtTemp.DayOfWeek.ToString();
 
                 if (dateDay.CompareTo("Sunday") == 0) iWeek = iWeek + 1;
             }
@@ -304,11 +303,11 @@ namespace Welririx.Resources
             // The enum names are fixed identifiers and do not depend on culture. The numbering 1 =
             // Sunday through 7 = Saturday matches the bit flags m_SUNDAY..m_SATURDAY, where day n
             // is bit value 1 << (n - 1).
-            string iDay = ((Enum)dtInputDateTime.DayOfWeek).ToString();
+            string strDay = dtInputDateTime.DayOfWeek.ToString();
 
             int iRtnDayofWeek = 0;
 
-            switch (iDay)
+            switch (strDay)
             {
                 case "Sunday":
                     iRtnDayofWeek = 1;
