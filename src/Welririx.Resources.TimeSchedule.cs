@@ -383,7 +383,7 @@ namespace Welririx.Resources
         private bool GetDailyScheduleDate(DateTime dtInputDateTime, int nFlag, bool bUseLastScheduleDate, bool bUsePrevDateTime, out DateTime dtOutputDateTime)
         {
             int nSkipDays = this.SkipDays;
-            int nMinDaysInAdVance = this.MinDaysInAdvance;
+            int nMinDaysInAdvance = this.MinDaysInAdvance;
             int nMaxDaysInAdvance = this.MaxDaysInAdvance;
 
             DateTime noDate = new DateTime(1, 1, 1);
@@ -416,7 +416,7 @@ namespace Welririx.Resources
             // as the minimum DateTime.
             if (bUseLastScheduleDate)
             {
-                dtMinDateTime = dtInputDateTime.AddDays(nMinDaysInAdVance);
+                dtMinDateTime = dtInputDateTime.AddDays(nMinDaysInAdvance);
 
                 if (nMaxDaysInAdvance != 0)
                 {
@@ -425,7 +425,7 @@ namespace Welririx.Resources
             }
             else
             {
-                dtMinDateTime = DateTime.Now.AddDays(nMinDaysInAdVance);
+                dtMinDateTime = DateTime.Now.AddDays(nMinDaysInAdvance);
 
                 if (nMaxDaysInAdvance != 0)
                 {
@@ -435,7 +435,7 @@ namespace Welririx.Resources
 
             // A minimum lead time greater than the maximum can never be met, so no date is
             // produced.
-            if ((nMinDaysInAdVance != 0) && (nMaxDaysInAdvance != 0) && (nMinDaysInAdVance > nMaxDaysInAdvance))
+            if ((nMinDaysInAdvance != 0) && (nMaxDaysInAdvance != 0) && (nMinDaysInAdvance > nMaxDaysInAdvance))
             {
                 dtOutputDateTime = noDate;
                 return false;
@@ -450,47 +450,47 @@ namespace Welririx.Resources
             {
                 if (DateTime.Now.CompareTo(dtInputDateTime) > 0)
                 {
-                    DateTime dt2 = DateTime.Now;
+                    DateTime dtNow = DateTime.Now;
                     int iDays = 0;
 
-                    if(dt2.Year != dtOutputDateTime.Year)
+                    if(dtNow.Year != dtOutputDateTime.Year)
                     {
-                        int readFrom;
-                        int moveTo;
-                        int temp = 0;
+                        int firstLeapYear;
+                        int lastLeapYear;
+                        int remainder = 0;
 
                         // Counts 365 days per year in between, then adds one day for each year
                         // divisible by 4 in the span; the century rule is not applied.
-                        iDays = iDays + ((dt2.Year - dtOutputDateTime.Year) * 365);
+                        iDays = iDays + ((dtNow.Year - dtOutputDateTime.Year) * 365);
                         
-                        readFrom = dtOutputDateTime.Year;
-                        moveTo = dt2.Year;
+                        firstLeapYear = dtOutputDateTime.Year;
+                        lastLeapYear = dtNow.Year;
                         
-                        temp = readFrom % 4;
+                        remainder = firstLeapYear % 4;
 
-                        if (temp > 0)
+                        if (remainder > 0)
                         {
-                            readFrom += (4 - temp);
+                            firstLeapYear += (4 - remainder);
                         }
 
-                        temp = moveTo % 4;
+                        remainder = lastLeapYear % 4;
 
-                        if (temp > 0)
+                        if (remainder > 0)
                         {
-                            moveTo -= temp;
+                            lastLeapYear -= remainder;
                         }
 
-                        iDays += ((moveTo - readFrom) / 4);
+                        iDays += ((lastLeapYear - firstLeapYear) / 4);
                     }
 
-                    if(dt2.DayOfYear > dtOutputDateTime.DayOfYear)
+                    if(dtNow.DayOfYear > dtOutputDateTime.DayOfYear)
                     {
-                        iDays = iDays + (dt2.DayOfYear - dtOutputDateTime.DayOfYear);
+                        iDays = iDays + (dtNow.DayOfYear - dtOutputDateTime.DayOfYear);
                     }
                     else
                     {
-                        iDays = iDays + (365 + dtOutputDateTime.DayOfYear - dt2.DayOfYear);
-                        if (dt2.Month > 2 && dt2.Year % 4 == 0)
+                        iDays = iDays + (365 + dtOutputDateTime.DayOfYear - dtNow.DayOfYear);
+                        if (dtNow.Month > 2 && dtNow.Year % 4 == 0)
                         {
                             iDays++;
                         }
@@ -501,7 +501,7 @@ namespace Welririx.Resources
                     {
                         iDays = iDays % nSkipDays;
                     }
-                    dtOutputDateTime = dt2.AddDays(-1 * iDays);
+                    dtOutputDateTime = dtNow.AddDays(-1 * iDays);
                 }
             }
 
@@ -551,7 +551,7 @@ namespace Welririx.Resources
                             dtOutputDateTime = DateTime.Now;
                         }
 
-                        dtMinDateTime = dtOutputDateTime.AddDays(nMinDaysInAdVance);
+                        dtMinDateTime = dtOutputDateTime.AddDays(nMinDaysInAdvance);
 
                         if (nMaxDaysInAdvance != 0)
                         {
@@ -648,7 +648,7 @@ namespace Welririx.Resources
             int nSkipWeeks = this.SkipWeeks;
             // Weeks are converted to days once. SkipWeeks of 2 gives 14 days per step.
             int nSkipDays = (nSkipWeeks * 7);
-            int nMinDaysInAdVance = this.MinDaysInAdvance;
+            int nMinDaysInAdvance = this.MinDaysInAdvance;
             int nMaxDaysInAdvance = this.MaxDaysInAdvance;
             int nDaysOfWeekFlags = this.DaysOftheWeekFlags;
             int nExcWeekFlags = this.ExcludeWeekFlags;
@@ -688,7 +688,7 @@ namespace Welririx.Resources
 
             if (bUseLastScheduleDate)
             {
-                dtMinDateTime = dtInputDateTime.AddDays(nMinDaysInAdVance);
+                dtMinDateTime = dtInputDateTime.AddDays(nMinDaysInAdvance);
 
                 if (nMaxDaysInAdvance != 0)
                 {
@@ -697,7 +697,7 @@ namespace Welririx.Resources
             }
             else
             {
-                dtMinDateTime = DateTime.Now.AddDays(nMinDaysInAdVance);
+                dtMinDateTime = DateTime.Now.AddDays(nMinDaysInAdvance);
 
                 if (nMaxDaysInAdvance != 0)
                 {
@@ -705,7 +705,7 @@ namespace Welririx.Resources
                 }
             }
 
-            if ((nMinDaysInAdVance != 0) && (nMaxDaysInAdvance != 0) && (nMinDaysInAdVance > nMaxDaysInAdvance))
+            if ((nMinDaysInAdvance != 0) && (nMaxDaysInAdvance != 0) && (nMinDaysInAdvance > nMaxDaysInAdvance))
             {
                 dtOutputDateTime = noDate;
                 return false;
@@ -1066,7 +1066,7 @@ namespace Welririx.Resources
         private bool GetMonthlyScheduleDate(DateTime dtInputDateTime, int nFlag, bool bUseLastScheduleDate, bool bUsePrevDateTime, out DateTime dtOutputDateTime)
         {
             int nSkipMonths = this.SkipMonths;
-            int nMinDaysInAdVance = this.MinDaysInAdvance;
+            int nMinDaysInAdvance = this.MinDaysInAdvance;
             int nMaxDaysInAdvance = this.MaxDaysInAdvance;
             int nDayOfMonth = this.DayOfMonth;                      // values 1- 31, 31 - Last Day of Month
             int nWeekOfMonth = (int)this.WeekOfMonth;               // values 1 - First Week, 2 - Second Week, 3 - Third Week, 4 - Fourth Week, 5 - Last Week
@@ -1100,7 +1100,7 @@ namespace Welririx.Resources
 
             if (bUseLastScheduleDate)
             {
-                dtMinDateTime = dtInputDateTime.AddDays(nMinDaysInAdVance);
+                dtMinDateTime = dtInputDateTime.AddDays(nMinDaysInAdvance);
 
                 if (nMaxDaysInAdvance != 0)
                 {
@@ -1109,7 +1109,7 @@ namespace Welririx.Resources
             }
             else
             {
-                dtMinDateTime = DateTime.Now.AddDays(nMinDaysInAdVance);
+                dtMinDateTime = DateTime.Now.AddDays(nMinDaysInAdvance);
 
                 if (nMaxDaysInAdvance != 0)
                 {
@@ -1118,7 +1118,7 @@ namespace Welririx.Resources
                 }
             }
 
-            if ((nMinDaysInAdVance != 0) && (nMaxDaysInAdvance != 0) && (nMinDaysInAdVance > nMaxDaysInAdvance))
+            if ((nMinDaysInAdvance != 0) && (nMaxDaysInAdvance != 0) && (nMinDaysInAdvance > nMaxDaysInAdvance))
             {
                 dtOutputDateTime = noDate;
                 return false;
@@ -1240,38 +1240,38 @@ namespace Welririx.Resources
 
                 case (int)TimeScheduleType.MONTHLY_LAST_WEEK:
 
-                    bool temp = true;
+                    bool bFirstTry = true;
 
                     while (true)
                     {
                         // For a fresh schedule the base is moved forward close to now, minus
                         // SkipMonths - 1 months (or SkipMonths when that is 0 or less), using
                         // 365-day years plus the day-of-year difference.
-                        if ((bUseLastScheduleDate != true) && (bUsePrevDateTime != true) && temp != false)
+                        if ((bUseLastScheduleDate != true) && (bUsePrevDateTime != true) && bFirstTry != false)
                         {
-                            int scheduleSubtraction = nSkipMonths - 1;
-                            DateTime now = DateTime.Now;
+                            int nMonthsBack = nSkipMonths - 1;
+                            DateTime dtEarliestBase = DateTime.Now;
 
-                            if(scheduleSubtraction > 0)
+                            if(nMonthsBack > 0)
                             { 
-                                now = now.AddMonths(-1*scheduleSubtraction);
+                                dtEarliestBase = dtEarliestBase.AddMonths(-1*nMonthsBack);
                             }
                             else
                             {
-                                now = now.AddMonths(-1*nSkipMonths);
+                                dtEarliestBase = dtEarliestBase.AddMonths(-1*nSkipMonths);
                             }
 
-                            if (dtOutputDateTime.CompareTo(now) < 0)
+                            if (dtOutputDateTime.CompareTo(dtEarliestBase) < 0)
                             {
-                                int difference = (365 * (now.Year - dtOutputDateTime.Year) + (now.DayOfYear - dtOutputDateTime.DayOfYear));
+                                int difference = (365 * (dtEarliestBase.Year - dtOutputDateTime.Year) + (dtEarliestBase.DayOfYear - dtOutputDateTime.DayOfYear));
                                 dtOutputDateTime = dtOutputDateTime.AddDays(difference);
                             }
                         }
-                        else if (!temp || (this.NextScheduleDate.CompareTo(Welririx.Core.Business.NullDefault.DateTimeDefault) != 0 && this.NextScheduleDate > this.StartingDate))
+                        else if (!bFirstTry || (this.NextScheduleDate.CompareTo(Welririx.Core.Business.NullDefault.DateTimeDefault) != 0 && this.NextScheduleDate > this.StartingDate))
                         {
                             dtOutputDateTime = dtOutputDateTime.AddMonths(nSkipMonths);
                         }
-                        temp = false;
+                        bFirstTry = false;
                         nYear = dtOutputDateTime.Year;
                         nMonth = dtOutputDateTime.Month;
                         nDay = 1;
@@ -1386,7 +1386,7 @@ namespace Welririx.Resources
         /// <returns></returns>
         private bool GetYearlyScheduleDate(DateTime dtInputDateTime, int nFlag, bool bUseLastScheduleDate, bool bUsePrevDateTime, out DateTime dtOutputDateTime)
         {
-            int nMinDaysInAdVance = this.MinDaysInAdvance;
+            int nMinDaysInAdvance = this.MinDaysInAdvance;
             int nMaxDaysInAdvance = this.MaxDaysInAdvance;
             int nMonthOfYear = this.MonthOfYear;
             int nDayOfMonth = this.DayOfMonth;                          // values 1- 31, 31 - Last Day of Month
@@ -1422,7 +1422,7 @@ namespace Welririx.Resources
 
             if (bUseLastScheduleDate)
             {
-                dtMinDateTime = dtOutputDateTime.AddDays(nMinDaysInAdVance);
+                dtMinDateTime = dtOutputDateTime.AddDays(nMinDaysInAdvance);
 
                 if (nMaxDaysInAdvance != 0)
                 {
@@ -1431,7 +1431,7 @@ namespace Welririx.Resources
             }
             else
             {
-                dtMinDateTime = DateTime.Now.AddDays(nMinDaysInAdVance);
+                dtMinDateTime = DateTime.Now.AddDays(nMinDaysInAdvance);
 
                 if (nMaxDaysInAdvance != 0)
                 {
@@ -1439,7 +1439,7 @@ namespace Welririx.Resources
                 }
             }
 
-            if ((nMinDaysInAdVance != 0) && (nMaxDaysInAdvance != 0) && (nMinDaysInAdVance > nMaxDaysInAdvance))
+            if ((nMinDaysInAdvance != 0) && (nMaxDaysInAdvance != 0) && (nMinDaysInAdvance > nMaxDaysInAdvance))
             {
                 dtOutputDateTime = noDate;
                 return false;
