@@ -257,8 +257,7 @@ namespace Welririx.Resources
         {
             // Only the day immediately after the input is checked; a weekend or holiday there
             // gives false even when a business day follows soon after.
-            int iIncrement = 1;
-            DateTime dtEval = dtInputDateTime.AddDays(iIncrement);
+            DateTime dtEval = dtInputDateTime.AddDays(1);
 
             if (!IsHoliday(dtEval) && !IsWeekend(dtEval)) return true;
 
@@ -1113,8 +1112,7 @@ namespace Welririx.Resources
 
                 if (nMaxDaysInAdvance != 0)
                 {
-                    dtMaxDateTime = DateTime.Now;
-                    dtMaxDateTime = dtMaxDateTime.AddDays(nMaxDaysInAdvance);
+                    dtMaxDateTime = DateTime.Now.AddDays(nMaxDaysInAdvance);
                 }
             }
 
@@ -1137,7 +1135,7 @@ namespace Welririx.Resources
                         // The first pass keeps the current month unless an earlier schedule
                         // already exists past StartingDate; every later pass moves forward by
                         // SkipMonths.
-                        if (bFirstPass != true || (this.NextScheduleDate.CompareTo(Welririx.Core.Business.NullDefault.DateTimeDefault) != 0 && this.NextScheduleDate > this.StartingDate))
+                        if (bFirstPass != true || (this.NextScheduleDate.CompareTo(NullDefault.DateTimeDefault) != 0 && this.NextScheduleDate > this.StartingDate))
                         {
                             dtOutputDateTime = dtOutputDateTime.AddMonths(nSkipMonths);
                         }
@@ -1267,7 +1265,7 @@ namespace Welririx.Resources
                                 dtOutputDateTime = dtOutputDateTime.AddDays(difference);
                             }
                         }
-                        else if (!bFirstTry || (this.NextScheduleDate.CompareTo(Welririx.Core.Business.NullDefault.DateTimeDefault) != 0 && this.NextScheduleDate > this.StartingDate))
+                        else if (!bFirstTry || (this.NextScheduleDate.CompareTo(NullDefault.DateTimeDefault) != 0 && this.NextScheduleDate > this.StartingDate))
                         {
                             dtOutputDateTime = dtOutputDateTime.AddMonths(nSkipMonths);
                         }
@@ -1304,11 +1302,10 @@ namespace Welririx.Resources
                             // 2, 9, 16, 23 and 30 gives the 30th.
                             case (int)TimeScheduleWeek.LAST_WEEK:
                                  dtOutputDateTime = dtOutputDateTime.AddDays(21);
-                                 DateTime tempDate = dtOutputDateTime;
-                                 tempDate = tempDate.AddDays(7);
-                                 if (tempDate.Month == dtOutputDateTime.Month)
+                                 DateTime dtNextWeek = dtOutputDateTime.AddDays(7);
+                                 if (dtNextWeek.Month == dtOutputDateTime.Month)
                                  {
-                                     dtOutputDateTime = tempDate;
+                                     dtOutputDateTime = dtNextWeek;
                                  }
                                 
                                 break;
@@ -1445,8 +1442,6 @@ namespace Welririx.Resources
                 return false;
             }
 
-            DateTime dtINTempSetDate;
-
             switch (nFlag)
             {
                 #region YEARLY_SPEC_WEEK
@@ -1547,8 +1542,7 @@ namespace Welririx.Resources
                     {
                         nWorkYear++;
 
-                        dtINTempSetDate = new DateTime(nWorkYear, nWorkMonth, nWorkDay);
-                        dtOutputDateTime = dtINTempSetDate;
+                        dtOutputDateTime = new DateTime(nWorkYear, nWorkMonth, nWorkDay);
 
                         while (nDayofWeek != this.CalculateDayOfWeek(dtOutputDateTime))
                         {
@@ -1573,11 +1567,10 @@ namespace Welririx.Resources
                             // month, otherwise 21.
                             case (int)TimeScheduleWeek.LAST_WEEK:
                                 dtOutputDateTime = dtOutputDateTime.AddDays(21);
-                                dtINTempSetDate = dtOutputDateTime;
-                                dtINTempSetDate = dtINTempSetDate.AddDays(7);
-                                if (dtINTempSetDate.Month == dtOutputDateTime.Month)
+                                DateTime dtNextWeek = dtOutputDateTime.AddDays(7);
+                                if (dtNextWeek.Month == dtOutputDateTime.Month)
                                 {
-                                    dtOutputDateTime = dtINTempSetDate;
+                                    dtOutputDateTime = dtNextWeek;
                                 }
 
                                 break;
