@@ -558,9 +558,8 @@ namespace Welririx.Resources
                         }
                     }
 
-                    // Business days step one day at a time; this relies on DAILY_1_DAY having the
-                    // value 1.
-                    nSkipDays = (int)TimeScheduleType.DAILY_1_DAY;
+                    // Business days step one day at a time.
+                    nSkipDays = 1;
 
                     while (true)
                     {
@@ -807,38 +806,36 @@ namespace Welririx.Resources
                     dtOutputDateTime = dtOutputDateTime.AddDays(nSkipDays);
                     dtWorkInputDateTime = dtOutputDateTime;
 
-                    int iDayOfWeek;
-
-                    iDayOfWeek = 0;
+                    int iSundayOffset = 0;
 
                     // Turns the 1..7 day number into a negative offset so that the work date moves
                     // back to the Sunday that starts its week. Example: Wednesday (4) gives -3.
                     switch (this.CalculateDayOfWeek(dtOutputDateTime))
                     {
                         case 1:
-                            iDayOfWeek = 0;
+                            iSundayOffset = 0;
                             break;
                         case 2:
-                            iDayOfWeek = -1;
+                            iSundayOffset = -1;
                             break;
                         case 3:
-                            iDayOfWeek = -2;
+                            iSundayOffset = -2;
                             break;
                         case 4:
-                            iDayOfWeek = -3;
+                            iSundayOffset = -3;
                             break;
                         case 5:
-                            iDayOfWeek = -4;
+                            iSundayOffset = -4;
                             break;
                         case 6:
-                            iDayOfWeek = -5;
+                            iSundayOffset = -5;
                             break;
                         case 7:
-                            iDayOfWeek = -6;
+                            iSundayOffset = -6;
                             break;
                        }
 
-                    dtWorkInputDateTime = dtWorkInputDateTime.AddDays(iDayOfWeek);
+                    dtWorkInputDateTime = dtWorkInputDateTime.AddDays(iSundayOffset);
                 }
 
                 int nWeekOfTheMonth = this.CalculateWeekOfMonth(dtOutputDateTime);
@@ -849,9 +846,9 @@ namespace Welririx.Resources
                 // own week number (4 or 5) is excluded.
                 if (nWeekOfTheMonth > 3)
                 {
-                    DateTime dtTestDateOwner = dtWorkInputDateTime.AddDays(7);
+                    DateTime dtFollowingSunday = dtWorkInputDateTime.AddDays(7);
 
-                    if (dtTestDateOwner.Month > dtWorkInputDateTime.Month || ((dtTestDateOwner.Month == 1) && (dtWorkInputDateTime.Month == 12)))
+                    if (dtFollowingSunday.Month > dtWorkInputDateTime.Month || ((dtFollowingSunday.Month == 1) && (dtWorkInputDateTime.Month == 12)))
                     {
                         if (exFirst != true)
                         {
