@@ -179,7 +179,7 @@ public class TimeScheduleCollectionBase : ComponentCollection, ITimeScheduleColl
 		 _timeScheduleBaseData.REPEATUNTILHOURS = NullDefault.IntDefault;
 		 _timeScheduleBaseData.REPEATUNTILMIN = NullDefault.IntDefault;
 		 _timeScheduleBaseData.REPEATUNTILTIME = NullDefault.DateTimeDefault;
-		 _timeScheduleBaseData.SCHEDTYPE = (short)1;
+		 _timeScheduleBaseData.SCHEDTYPE = 1;
 		 _timeScheduleBaseData.SKIPDAYS = NullDefault.IntDefault;
 		 _timeScheduleBaseData.SKIPMONTHS = NullDefault.IntDefault;
 		 _timeScheduleBaseData.SKIPWEEKS = NullDefault.IntDefault;
@@ -187,7 +187,7 @@ public class TimeScheduleCollectionBase : ComponentCollection, ITimeScheduleColl
 		 _timeScheduleBaseData.TASKREPEAT = NullDefault.StringDefault;
 		 _timeScheduleBaseData.TIMESCHEDKEY = NullDefault.IntDefault;
 		 _timeScheduleBaseData.WEEKFLAGS = NullDefault.IntDefault;
-		 _timeScheduleBaseData.WEEKOFMONTH = (byte)1;
+		 _timeScheduleBaseData.WEEKOFMONTH = 1;
 		 _timeScheduleBaseData.YEARLYDATE = NullDefault.DateTimeDefault;
 
 		base.SetDefaultValues();
