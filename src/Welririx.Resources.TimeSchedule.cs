@@ -152,31 +152,31 @@ namespace Welririx.Resources
                 int iUntilHours = this.RepeatUntilHours;
                 int iUntilMin = this.RepeatUntilMin;
                 DateTime dtNull = new DateTime(1, 1, 1, 0, 0, 0);
-                DateTime dtTempDate = new DateTime(1, 1, 1);
+                DateTime dtUntilDate = new DateTime(1, 1, 1);
             
                 // The until limit is built from the date part of the scheduled day. Example:
                 // RepeatUntilTime 17:30 plus RepeatUntilHours 1 gives 18:30 on that day. A
                 // RepeatUntilTime equal to the minimum DateTime means no clock limit is set.
-                dtTempDate = dtSchedDate.Date;
+                dtUntilDate = dtSchedDate.Date;
 
                 if (dtUntilTime != dtNull)
                 {
-                    dtTempDate = dtTempDate.AddHours(dtUntilTime.Hour);
-                    dtTempDate = dtTempDate.AddMinutes(dtUntilTime.Minute);
+                    dtUntilDate = dtUntilDate.AddHours(dtUntilTime.Hour);
+                    dtUntilDate = dtUntilDate.AddMinutes(dtUntilTime.Minute);
                 }
                 if (iUntilHours > 0)
                 {
-                    dtTempDate = dtTempDate.AddHours(iUntilHours);
+                    dtUntilDate = dtUntilDate.AddHours(iUntilHours);
                 }
                 if (iUntilMin > 0)
                 {
-                    dtTempDate = dtTempDate.AddMinutes(iUntilMin);
+                    dtUntilDate = dtUntilDate.AddMinutes(iUntilMin);
                 }
 
                 // Only one repeat interval is added per call, and only while the scheduled time is
                 // still at or before the until limit; later repeats come from further calls.
                 // Example: scheduled 09:00, repeat 30 minutes, until 17:30 gives 09:30.
-                if (strRepeatTask == "Y" && (dtSchedDate <= dtTempDate))
+                if (strRepeatTask == "Y" && (dtSchedDate <= dtUntilDate))
                 {
                     if (iRepeatMinutes > 0)
                     {
@@ -668,7 +668,7 @@ namespace Welririx.Resources
             DateTime dtMaxDateTime = noDate;
 
             DateTime dtWorkInputDateTime = noDate;
-            DateTime dtTempInput = noDate;
+            DateTime dtNow = noDate;
 
             dtOutputDateTime = this.StartingDate;
 
@@ -761,11 +761,11 @@ namespace Welririx.Resources
 
                     if ((bUseLoopLimit != true) && (bUseLastScheduleDate != true) && (bUsePrevDateTime != true))
                     {
-                        dtTempInput = DateTime.Now;
+                        dtNow = DateTime.Now;
 
-                        if (dtTempInput.Date.CompareTo(dtOutputDateTime.Date) > 0)
+                        if (dtNow.Date.CompareTo(dtOutputDateTime.Date) > 0)
                         {
-                            dtOutputDateTime = dtTempInput.AddDays(-1);
+                            dtOutputDateTime = dtNow.AddDays(-1);
                         }
 
                         // The first pass scans up to 8 days (loop counter 1 through 8) because it
@@ -786,14 +786,14 @@ namespace Welririx.Resources
                 {
                     if ((bUseLastScheduleDate != true) && (bUsePrevDateTime != true) && (bUseLoopLimit != true))
                     {
-                        dtTempInput = DateTime.Now;
+                        dtNow = DateTime.Now;
 
-                        if (dtTempInput.Date.CompareTo(dtOutputDateTime.Date) > 0)
+                        if (dtNow.Date.CompareTo(dtOutputDateTime.Date) > 0)
                         {
                             // Moving back one skip interval plus a day means that adding the
                             // interval below lands on yesterday, so the weekday scan that follows
                             // starts in the current week.
-                            dtOutputDateTime = dtTempInput.AddDays((-1 * (nSkipDays + 1)));
+                            dtOutputDateTime = dtNow.AddDays((-1 * (nSkipDays + 1)));
                         }
 
                         nLoopLimit = 9;
@@ -1147,18 +1147,18 @@ namespace Welririx.Resources
                         {
                             if ((bFirstPass && bUsePrevDateTime != true))
                             {
-                                DateTime dtTempInput = DateTime.Now;
+                                DateTime dtNow = DateTime.Now;
 
-                                if (dtTempInput.Year > nYear)
+                                if (dtNow.Year > nYear)
                                 {
-                                    nYear = dtTempInput.Year;
-                                    nMonth = dtTempInput.Month;
+                                    nYear = dtNow.Year;
+                                    nMonth = dtNow.Month;
                                 }
-                                else if (dtTempInput.Year == nYear)
+                                else if (dtNow.Year == nYear)
                                 {
-                                    if (dtTempInput.Month > nMonth)
+                                    if (dtNow.Month > nMonth)
                                     {
-                                        nMonth = dtTempInput.Month;
+                                        nMonth = dtNow.Month;
                                     }
                                 }
                             }
